@@ -20,8 +20,7 @@ namespace WCFASPSession
     {
         public int Add(int value)
         {
-            // Integer addition is unchecked by default, so a large total wraps to negative.
-            int result = GetResult() + value;
+            int result = checked(GetResult() + value);
             HttpContext.Current.Session["Result"] = result;
             return result;
         }
