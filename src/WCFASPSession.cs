@@ -15,7 +15,7 @@ namespace WCFASPSession
     /// HttpContext.Current is only set when the host runs WCF in ASP.NET compatibility mode; with
     /// Allowed and that mode off, Session access below would fail.
     /// </summary>
-    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
+    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Required)]
     public class Service1 : IService1
     {
         public int Add(int value)
